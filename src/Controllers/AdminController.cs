@@ -18,7 +18,7 @@ namespace FinalDeliverable_EAD.Controllers
             for (int i = 0; i < Request.Files.Count; i++)
             {
                 var file = Request.Files[i];
-                file.SaveAs(Server.MapPath("~\\Files\\" + Path.GetFileName(file.FileName)));
+                file.SaveAs(Server.MapPath("~/Files/" + Path.GetFileName(file.FileName)));
             }
             return View("Index");
         }

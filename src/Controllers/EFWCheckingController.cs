@@ -10,6 +10,11 @@ namespace FinalDeliverable_EAD.Controllers
     {
         Database1Entities3 db = new Database1Entities3();
 
+        public EFWCheckingController()
+        {
+            db.Configuration.ValidateOnSaveEnabled = false;
+        }
+
         public ActionResult EFWChecking()
         {
             return View(db.Users.ToList());

@@ -1,0 +1,5 @@
+CREATE TABLE Admin (A_Id INTEGER PRIMARY KEY, Name TEXT, PassWord TEXT);
+CREATE TABLE song (S_id INTEGER PRIMARY KEY, Link TEXT);
+CREATE TABLE User (U_Id INTEGER PRIMARY KEY, Name TEXT, SID INTEGER REFERENCES song (S_id), Password TEXT, Address TEXT, Email TEXT, Cnic TEXT, Dob TEXT);
+INSERT INTO song (S_id) VALUES (1);
+INSERT INTO Admin (Name, PassWord) VALUES ('admin', 'admin');

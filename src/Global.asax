@@ -1,0 +1,1 @@
+<%@ Application Inherits="FinalDeliverable_EAD.MvcApplication" %>
