@@ -11,7 +11,7 @@ for i in $(seq 120); do curl -sf -m 120 $U/ > /dev/null && break; sleep 2; done
 t() { local name=$1; shift; if "$@" > /dev/null; then p=$((p + 1)); else f=$((f + 1)); echo "FAIL: $name"; fi; }
 has() { curl -s -m 120 "${@:2}" | grep -q -- "$1"; }
 not() { ! "$@"; }
-id() { curl -s $U/EFWChecking/EFWChecking | grep -o ">$1 <a href=\"/EFWChecking/Update/[0-9]*" | grep -o '[0-9]*$'; }
+user_id() { curl -s $U/EFWChecking/EFWChecking | grep -o ">$1 <a href=\"/EFWChecking/Update/[0-9]*" | grep -o '[0-9]*$'; }
 signup() { has "$1" -d "Name=$2&Password=pw$2&Address=street 1&Email=$3&Cnic=12345&Dob=2000-01-01" $U/SignUp/Signup; }
 
 t "home page shows the login form" has 'action="/Home/login"' $U/
@@ -33,7 +33,7 @@ t "bad email user can't log in" has 'Login failed' -d 'Name=cat&Password=pwcat&c
 t "add page opens" has 'action="/EFWChecking/AddUsers"' $U/EFWChecking/Add
 for n in alpha beta; do curl -s -d name=$n $U/EFWChecking/AddUsers > /dev/null; done
 t "added users listed" has '>beta <' $U/EFWChecking/EFWChecking
-a=$(id alpha) b=$(id beta)
+a=$(user_id alpha) b=$(user_id beta)
 t "update page opens" has 'value="alpha"' $U/EFWChecking/Update/$a
 curl -s -d t1=gamma $U/EFWChecking/UpdateConformation/$a > /dev/null
 t "renamed" has '>gamma <' $U/EFWChecking/EFWChecking
