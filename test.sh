@@ -38,7 +38,8 @@ t "update page opens" has 'value="alpha"' $U/EFWChecking/Update/$a
 curl -s -d t1=gamma $U/EFWChecking/UpdateConformation/$a > /dev/null
 t "renamed" has '>gamma <' $U/EFWChecking/EFWChecking
 curl -s $U/EFWChecking/Delete/$b > /dev/null
-t "deleted" not has '>beta <' $U/EFWChecking/EFWChecking
+deleted() { l=$(curl -s $U/EFWChecking/EFWChecking); [[ $l == *'>gamma <'* && $l != *'>beta <'* ]]; }
+t "deleted" deleted
 
 t "upload page opens" has 'action="/Admin/Save"' $U/Admin/Index
 echo one > "$W/a.txt"; echo two > "$W/b.txt"
