@@ -9,7 +9,9 @@ SITE=$W/src PORT=$PORT setsid bash start.sh > "$W/log" 2>&1 &
 trap "kill -- -$!; rm -rf $W" EXIT
 for i in $(seq 120); do curl -sf -m 120 $U/ > /dev/null && break; sleep 2; done
 t() { local name=$1; shift; if "$@" > /dev/null; then p=$((p + 1)); else f=$((f + 1)); echo "FAIL: $name"; fi; }
-has() { curl -s -m 120 "${@:2}" | grep -q -- "$1"; }
+has() { curl -s -m 120 -b "$W/jar" -c "$W/jar" "${@:2}" | grep -q -- "$1"; }
+as_admin() { curl -s -b "$W/jar" -c "$W/jar" "$@" > /dev/null; }
+token() { curl -s -b "$W/jar" -c "$W/jar" $1 | grep -o 'Token" type="hidden" value="[^"]*' | head -1 | cut -d'"' -f5; }
 not() { ! "$@"; }
 user_id() { curl -s $U/EFWChecking/EFWChecking | grep -o ">$1 <a href=\"/EFWChecking/Update/[0-9]*" | grep -o '[0-9]*$'; }
 signup() { has "$1" -d "Name=$2&Password=pw$2&Address=street 1&Email=$3&Cnic=12345&Dob=2000-01-01" $U/SignUp/Signup; }
@@ -20,10 +22,11 @@ t "wrong password gets the login view" has 'Login failed' -d 'Name=admin&Passwor
 t "admin is no user" has 'Login failed' -d 'Name=admin&Password=admin&category=2' $U/Home/login
 
 t "register page opens" has 'action="/SignUp/Signup"' $U/SignUp/Register
-for n in ann bob; do
-  t "$n signs up" signup 'Signed up' $n $n@mail.com
+for n in ann bob.b; do
+  t "$n signs up" signup 'Signed up' $n $n@mail.sub-domain.com
   t "$n logs in" has '<h1>Home' -d "Name=$n&Password=pw$n&category=2" $U/Home/login
 done
+t "password stored hashed" test "$(sqlite3 "$W"/src/App_Data/Database1.sqlite "select count(*) from User where Password like 'pw%'")" = 0
 t "taken name" has true $U/SignUp/CheckUserName?UserName=ann
 t "free name" has false $U/SignUp/CheckUserName?UserName=nobody
 t "bad email refused" not signup 'Signed up' cat bad-email
@@ -35,15 +38,19 @@ for n in alpha beta; do curl -s -d name=$n $U/EFWChecking/AddUsers > /dev/null; 
 t "added users listed" has '>beta <' $U/EFWChecking/EFWChecking
 a=$(user_id alpha) b=$(user_id beta)
 t "update page opens" has 'value="alpha"' $U/EFWChecking/Update/$a
-curl -s -d t1=gamma $U/EFWChecking/UpdateConformation/$a > /dev/null
+as_admin -d "t1=gamma&__RequestVerificationToken=$(token $U/EFWChecking/Update/$a)" $U/EFWChecking/UpdateConformation/$a
 t "renamed" has '>gamma <' $U/EFWChecking/EFWChecking
 curl -s $U/EFWChecking/Delete/$b > /dev/null
+t "a plain GET deletes nothing" has '>beta <' $U/EFWChecking/EFWChecking
+as_admin -d "__RequestVerificationToken=$(token $U/EFWChecking/EFWChecking)" $U/EFWChecking/Delete/$b
 deleted() { l=$(curl -s $U/EFWChecking/EFWChecking); [[ $l == *'>gamma <'* && $l != *'>beta <'* ]]; }
 t "deleted" deleted
 
 t "upload page opens" has 'action="/Admin/Save"' $U/Admin/Index
 echo one > "$W/a.txt"; echo two > "$W/b.txt"
-curl -s -F files=@"$W/a.txt" -F files=@"$W/b.txt" $U/Admin/Save > /dev/null
+curl -s -F files=@"$W/a.txt" $U/Admin/Save > /dev/null
+t "anonymous upload refused" test ! -e "$W/src/Files/a.txt"
+as_admin -F files=@"$W/a.txt" -F files=@"$W/b.txt" $U/Admin/Save
 t "two files uploaded" diff <(cat "$W"/{a,b}.txt) <(cat "$W"/src/Files/{a,b}.txt)
 
 pages() { for x in Artist/artists:Artists Contact/contact:Contact Favorite/favorites:Favorites SinglePage/singlepage:'Single page' Special/special:Special; do has "<h1>${x#*:}</h1>" $U/${x%:*} || return; done; }

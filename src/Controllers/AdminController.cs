@@ -15,6 +15,8 @@ namespace FinalDeliverable_EAD.Controllers
         [HttpPost]
         public ActionResult Save()
         {
+            if (Session["Admin"] == null)
+                return new HttpUnauthorizedResult();
             for (int i = 0; i < Request.Files.Count; i++)
             {
                 var file = Request.Files[i];

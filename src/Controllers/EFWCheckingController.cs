@@ -22,19 +22,31 @@ namespace FinalDeliverable_EAD.Controllers
         public ActionResult Update(int id)
         {
             User tobeupdate = db.Users.Find(id);
+            if (tobeupdate == null)
+                return HttpNotFound();
             return View(tobeupdate);
         }
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult UpdateConformation(int id)
         {
+            if (Session["Admin"] == null)
+                return new HttpUnauthorizedResult();
             User tobeupdate = db.Users.Find(id);
+            if (tobeupdate == null)
+                return HttpNotFound();
             string nam = Request["t1"];
             tobeupdate.Name = nam;
             db.SaveChanges();
             return RedirectToAction("EFWChecking");
         }
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult Delete(int id)
         {
+            if (Session["Admin"] == null)
+                return new HttpUnauthorizedResult();
             User tobedeleted = db.Users.Find(id);
+            if (tobedeleted == null)
+                return HttpNotFound();
             db.Users.Remove(tobedeleted);
             db.SaveChanges();
             return RedirectToAction("EFWChecking");
@@ -54,6 +66,13 @@ namespace FinalDeliverable_EAD.Controllers
             db.Users.Add(u);
             db.SaveChanges();
             return RedirectToAction("EFWChecking");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                db.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

@@ -41,6 +41,7 @@ namespace FinalDeliverable_EAD.Controllers
 
                 if (s1.Check(u))
                 { 
+                    Session["Admin"] = u.Name;
 
                     return View("../Home/Index");
                 }

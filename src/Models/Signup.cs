@@ -1,6 +1,8 @@
 using System;
+using System.Data.Entity.Infrastructure;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 
 namespace FinalDeliverable_EAD.Models
 {
@@ -13,13 +15,13 @@ namespace FinalDeliverable_EAD.Models
             {
                 bool flag = false;
 
-                Database1Entities3 d = new Database1Entities3();
+                Database1Entities3 d = d1;
 
                 var query = d.Users.Where(u => u.Name == u1.Name);
 
                 foreach (var t in query)
                 {
-                    if (t.Password != null && t.Password.Equals(u1.Password))
+                    if (t.Password != null && Crypto.VerifyHashedPassword(t.Password, u1.Password))
                     { flag = true; }
 
                 }
@@ -33,7 +35,7 @@ namespace FinalDeliverable_EAD.Models
             {
                 bool flag = false;
 
-                Database1Entities3 d = new Database1Entities3();
+                Database1Entities3 d = d1;
 
                 var query = d.Admins.Where(u => u.Name == u1.Name);
 
@@ -49,11 +51,13 @@ namespace FinalDeliverable_EAD.Models
 
         public void save(User u)
         {
-            Database1Entities3 d = new Database1Entities3();
-
-            d.Users.Add(u);
-
-            d.SaveChanges();
+            using (Database1Entities3 d = new Database1Entities3())
+            {
+                d.Users.Add(u);
+                // the rules check the password as typed; only its hash is written
+                ((IObjectContextAdapter)d).ObjectContext.SavingChanges += delegate { u.Password = Crypto.HashPassword(u.Password); };
+                d.SaveChanges();
+            }
         }
 
         public bool checkAvailability(User u1)
@@ -63,7 +67,7 @@ namespace FinalDeliverable_EAD.Models
 
             using (Database1Entities3 d1 = new Database1Entities3())
             {
-                Database1Entities3 d = new Database1Entities3();
+                Database1Entities3 d = d1;
                 var query = d.Users.Where(u => u.Name == u1.Name);
                 foreach (var t in query)
                 { count++; }

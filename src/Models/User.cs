@@ -43,7 +43,7 @@ namespace FinalDeliverable_EAD.Models
         [Required(ErrorMessage = "Address is required")]
         public string Address { get; set; }
 
-        [RegularExpression(@"^\w+@[a-zA-Z_]+?\.[a-zA-Z]{2,3}$", ErrorMessage = "eMail is not in proper format")]
+        [RegularExpression(@"^[\w.]+@([a-zA-Z_-]+\.)+[a-zA-Z]{2,3}$", ErrorMessage = "eMail is not in proper format")]
         [Required(ErrorMessage = "Email is required")]
 
         public string Email { get; set; }
