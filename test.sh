@@ -9,9 +9,9 @@ SITE=$W/src PORT=$PORT setsid bash start.sh > "$W/log" 2>&1 &
 trap "kill -- -$!; rm -rf $W" EXIT
 for i in $(seq 120); do curl -sf -m 120 $U/ > /dev/null && break; sleep 2; done
 t() { local name=$1; shift; if "$@" > /dev/null; then p=$((p + 1)); else f=$((f + 1)); echo "FAIL: $name"; fi; }
-has() { curl -s -m 120 -b "$W/jar" -c "$W/jar" "${@:2}" | grep -q -- "$1"; }
-as_admin() { curl -s -b "$W/jar" -c "$W/jar" "$@" > /dev/null; }
-token() { curl -s -b "$W/jar" -c "$W/jar" $1 | grep -o 'Token" type="hidden" value="[^"]*' | head -1 | cut -d'"' -f5; }
+jar() { curl -s -m 120 -b "$W/jar" -c "$W/jar" "$@"; } # keeps the admin session of "admin logs in"
+has() { jar "${@:2}" | grep -q -- "$1"; }
+token() { jar $1 | grep -o 'Token" type="hidden" value="[^"]*' | head -1 | cut -d'"' -f5; }
 not() { ! "$@"; }
 user_id() { curl -s $U/EFWChecking/EFWChecking | grep -o ">$1 <a href=\"/EFWChecking/Update/[0-9]*" | grep -o '[0-9]*$'; }
 signup() { has "$1" -d "Name=$2&Password=pw$2&Address=street 1&Email=$3&Cnic=12345&Dob=2000-01-01" $U/SignUp/Signup; }
@@ -38,11 +38,11 @@ for n in alpha beta; do curl -s -d name=$n $U/EFWChecking/AddUsers > /dev/null; 
 t "added users listed" has '>beta <' $U/EFWChecking/EFWChecking
 a=$(user_id alpha) b=$(user_id beta)
 t "update page opens" has 'value="alpha"' $U/EFWChecking/Update/$a
-as_admin -d "t1=gamma&__RequestVerificationToken=$(token $U/EFWChecking/Update/$a)" $U/EFWChecking/UpdateConformation/$a
+jar -d "t1=gamma&__RequestVerificationToken=$(token $U/EFWChecking/Update/$a)" $U/EFWChecking/UpdateConformation/$a > /dev/null
 t "renamed" has '>gamma <' $U/EFWChecking/EFWChecking
 curl -s $U/EFWChecking/Delete/$b > /dev/null
 t "a plain GET deletes nothing" has '>beta <' $U/EFWChecking/EFWChecking
-as_admin -d "__RequestVerificationToken=$(token $U/EFWChecking/EFWChecking)" $U/EFWChecking/Delete/$b
+jar -d "__RequestVerificationToken=$(token $U/EFWChecking/EFWChecking)" $U/EFWChecking/Delete/$b > /dev/null
 deleted() { l=$(curl -s $U/EFWChecking/EFWChecking); [[ $l == *'>gamma <'* && $l != *'>beta <'* ]]; }
 t "deleted" deleted
 
@@ -50,7 +50,7 @@ t "upload page opens" has 'action="/Admin/Save"' $U/Admin/Index
 echo one > "$W/a.txt"; echo two > "$W/b.txt"
 curl -s -F files=@"$W/a.txt" $U/Admin/Save > /dev/null
 t "anonymous upload refused" test ! -e "$W/src/Files/a.txt"
-as_admin -F files=@"$W/a.txt" -F files=@"$W/b.txt" $U/Admin/Save
+jar -F files=@"$W/a.txt" -F files=@"$W/b.txt" $U/Admin/Save > /dev/null
 t "two files uploaded" diff <(cat "$W"/{a,b}.txt) <(cat "$W"/src/Files/{a,b}.txt)
 
 pages() { for x in Artist/artists:Artists Contact/contact:Contact Favorite/favorites:Favorites SinglePage/singlepage:'Single page' Special/special:Special; do has "<h1>${x#*:}</h1>" $U/${x%:*} || return; done; }
