@@ -11,11 +11,9 @@ namespace FinalDeliverable_EAD.Models
 
         public bool Check(User u1)
         {
-            using (Database1Entities3 d1 = new Database1Entities3())
+            using (Database1Entities3 d = new Database1Entities3())
             {
                 bool flag = false;
-
-                Database1Entities3 d = d1;
 
                 var query = d.Users.Where(u => u.Name == u1.Name);
 
@@ -31,11 +29,9 @@ namespace FinalDeliverable_EAD.Models
 
         public bool Check(Admin u1)
         {
-            using (Database1Entities3 d1 = new Database1Entities3())
+            using (Database1Entities3 d = new Database1Entities3())
             {
                 bool flag = false;
-
-                Database1Entities3 d = d1;
 
                 var query = d.Admins.Where(u => u.Name == u1.Name);
 
@@ -65,9 +61,8 @@ namespace FinalDeliverable_EAD.Models
         {
             int count = 0;
 
-            using (Database1Entities3 d1 = new Database1Entities3())
+            using (Database1Entities3 d = new Database1Entities3())
             {
-                Database1Entities3 d = d1;
                 var query = d.Users.Where(u => u.Name == u1.Name);
                 foreach (var t in query)
                 { count++; }
