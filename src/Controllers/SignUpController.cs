@@ -33,8 +33,7 @@ namespace FinalDeliverable_EAD.Controllers
             u.Cnic = CNIC;
             u.Dob =dob;
             u.SID =1;
-            Signup sp = new Signup();
-            sp.save(u);
+            s1.save(u);
 
 
             return View("Index");
@@ -47,7 +46,6 @@ namespace FinalDeliverable_EAD.Controllers
             string uName = System.Web.HttpContext.Current.Request["UserName"];
             User u = new User();
             u.Name = uName;
-            Signup s1 = new Signup();
 
             if (s1.checkAvailability(u))
                 return Json(true,JsonRequestBehavior.AllowGet);
